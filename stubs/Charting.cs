@@ -160,7 +160,9 @@ namespace System.Windows.Forms.DataVisualization.Charting
 		public double Maximum { get; set; } = double.NaN;
 		public AxisEnabled Enabled { get; set; }
 		public bool IsStartedFromZero { get; set; } = true;
-		public string Title { get; set; } = "";
+		string title = "";
+
+		public string Title { get => title; set { title = value; Invalidate(); } }
 		public Color TitleForeColor { get; set; } = Color.Black;
 		public Color LineColor { get; set; } = Color.Black;
 		public int LineWidth { get; set; } = 1;
@@ -381,7 +383,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
 	public class Chart : Control, ISupportInitialize
 	{
-		const int Margin = 60, Labels = 5;
+		const int Margin = 70, Labels = 5;
 		int initializing;
 		int? selectionStart, selectionEnd;
 

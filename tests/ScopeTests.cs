@@ -114,9 +114,9 @@ namespace Tests
 				Assert.Equal(8, time.ScaleView.Size, 6);
 
 				Chart chart = scope.Get<Chart>("chart");
-				// The plot spans from 60 px to 30 px before the right edge: select its first half.
-				chart.Call("OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 60, 100, 0));
-				chart.Call("OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, (60 + chart.ClientSize.Width - 30) / 2, 100, 0));
+				// The plot spans from 70 px to 30 px before the right edge: select its first half.
+				chart.Call("OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 70, 100, 0));
+				chart.Call("OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, (70 + chart.ClientSize.Width - 35) / 2, 100, 0));
 				Assert.Equal(4, time.ScaleView.Size, 1);
 				Assert.Equal(1000, scope.Get<HScrollBar>("TimeScroll").Value);
 			}

@@ -16,7 +16,7 @@ namespace TCLogger.Forms
         public FormMain()
         {
             Text = "TC Logger";
-            ClientSize = new System.Drawing.Size(375, 620);
+            ClientSize = new System.Drawing.Size(375, 660);
             Globals.ThemeUpdate(this);
             MenuStrip menu = new MenuStrip();
             ToolStripMenuItem file = new ToolStripMenuItem("&File");

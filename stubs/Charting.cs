@@ -66,10 +66,15 @@ namespace System.Windows.Forms.DataVisualization.Charting
 		}
 	}
 
-	public class Series
+	public class ChartElement
 	{
 		internal Chart chart;
 
+		public string Name { get; set; }
+	}
+
+	public class Series : ChartElement
+	{
 		public Series() : this("")
 		{
 		}
@@ -80,7 +85,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
 			Points = new DataPointCollection(this);
 		}
 
-		public string Name { get; set; }
 		public string ChartArea { get; set; } = "";
 		public SeriesChartType ChartType { get; set; }
 		public MarkerStyle MarkerStyle { get; set; }
@@ -220,10 +224,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
 		public RectangleF ToRectangleF() => Width == 0 && Height == 0 ? new RectangleF(0, 0, 100, 100) : new RectangleF(X, Y, Width, Height);
 	}
 
-	public class ChartArea
+	public class ChartArea : ChartElement
 	{
-		internal Chart chart;
-
 		public ChartArea() : this("")
 		{
 		}
@@ -237,7 +239,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
 			AxisY2 = new Axis(this);
 		}
 
-		public string Name { get; set; }
 		public Axis AxisX { get; }
 		public Axis AxisY { get; }
 		public Axis AxisX2 { get; }
@@ -285,52 +286,26 @@ namespace System.Windows.Forms.DataVisualization.Charting
 		}
 	}
 
-	public class ChartAreaCollection : Collection<ChartArea>
+	/// <summary>Areas and series: named, and redrawing their chart when the collection changes.</summary>
+	public class ChartElementCollection<T> : Collection<T> where T : ChartElement, new()
 	{
-		readonly Chart chart;
+		internal readonly Chart chart;
 
-		internal ChartAreaCollection(Chart chart)
+		internal ChartElementCollection(Chart chart)
 		{
 			this.chart = chart;
 		}
 
-		public ChartArea Add(string name)
+		public T Add(string name)
 		{
-			ChartArea area = new ChartArea(name);
-			Add(area);
-			return area;
+			T item = new T { Name = name };
+			Add(item);
+			return item;
 		}
 
-		protected override void InsertItem(int index, ChartArea item)
+		protected override void InsertItem(int index, T item)
 		{
 			item.chart = chart;
-			base.InsertItem(index, item);
-			chart.Invalidate();
-		}
-	}
-
-	public class SeriesCollection : Collection<Series>
-	{
-		readonly Chart chart;
-
-		internal SeriesCollection(Chart chart)
-		{
-			this.chart = chart;
-		}
-
-		public Series Add(string name)
-		{
-			Series series = new Series(name);
-			Add(series);
-			return series;
-		}
-
-		/// <summary>A series with no chart area goes into the first one.</summary>
-		protected override void InsertItem(int index, Series item)
-		{
-			item.chart = chart;
-			if (item.ChartArea == "" && chart.ChartAreas.Count > 0)
-				item.ChartArea = chart.ChartAreas[0].Name;
 			base.InsertItem(index, item);
 			chart.Invalidate();
 		}
@@ -344,10 +319,32 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
 		protected override void ClearItems()
 		{
-			foreach (Series s in this)
-				s.chart = null;
+			foreach (T item in this)
+				item.chart = null;
 			base.ClearItems();
 			chart.Invalidate();
+		}
+	}
+
+	public class ChartAreaCollection : ChartElementCollection<ChartArea>
+	{
+		internal ChartAreaCollection(Chart chart) : base(chart)
+		{
+		}
+	}
+
+	public class SeriesCollection : ChartElementCollection<Series>
+	{
+		internal SeriesCollection(Chart chart) : base(chart)
+		{
+		}
+
+		/// <summary>A series with no chart area goes into the first one.</summary>
+		protected override void InsertItem(int index, Series item)
+		{
+			if (item.ChartArea == "" && chart.ChartAreas.Count > 0)
+				item.ChartArea = chart.ChartAreas[0].Name;
+			base.InsertItem(index, item);
 		}
 	}
 

@@ -133,7 +133,7 @@ namespace Tests
 				Assert.Equal(new[] { ".csv", ".mat", ".rxd" }, options.Controls.OfType<ComboBox>().Single().Items.Cast<ExportType>().Select(t => t.Extension));
 				options.Controls.OfType<ComboBox>().Single().SelectedIndex = 1;
 				Assert.Equal(".mat", options.TargetType.Extension);
-				Assert.Equal(Path.GetFileName(scope.FileName), Path.GetFileName(options.TargetPath));
+				Assert.Equal("", options.TargetPath);
 				Assert.Equal(new[] { Path.GetFileName(scope.FileName) }, options.Controls.OfType<ListBox>().First(l => !(l is CheckedListBox)).Items.Cast<string>());
 			}
 		}

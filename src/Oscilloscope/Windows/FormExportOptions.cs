@@ -69,8 +69,6 @@ namespace Oscilloscope.Windows
 			{
 				lstInputFiles.Items.Clear();
 				lstInputFiles.Items.AddRange(value.ToArray());
-				if (tbTargetPath.Text == "" && value.Count > 0)
-					tbTargetPath.Text = Path.Combine(Environment.CurrentDirectory, value[0]);
 			}
 		}
 

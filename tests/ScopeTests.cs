@@ -186,6 +186,10 @@ namespace Tests
 			using (BinRXD rxd = new BinRXD(Helpers.TwoChannelRxd(), DateTime.Now))
 			{
 				ChannelCollection all = rxd.ToDoubleData(null, null);
+				all.DataCollection.InitReading();
+				all[0].data.ReadNext();
+				all[1].data.ReadNext();
+				Assert.Equal(100.0 * 2 / 602, all.DataCollection.ReadingProgress, 6);
 				ChannelCollection view = new ChannelCollection(all, new System.Collections.Generic.List<ushort> { 2 });
 				Assert.Same(all[1], view.Single());
 				Assert.Equal(new[] { "Temp" }, view.DataCollection.Select(d => d.ChannelName));

@@ -29,7 +29,7 @@ namespace FennoRel.FileObjects
 
 		public int Count => times.Count;
 		internal int Position => Math.Min(cursor, Count);
-		internal double FirstTime => Count > 0 ? times[0] : double.NaN;
+		internal double FirstTime => times[0];
 
 		public void Add(double time, double value)
 		{
@@ -61,14 +61,7 @@ namespace FennoRel.FileObjects
 		public DateTime RealTime;
 
 		/// <summary>The earliest first sample time over all channels, 0 without samples.</summary>
-		public double FirstTimestamp
-		{
-			get
-			{
-				double[] first = this.Where(d => d.Count > 0).Select(d => d.FirstTime).ToArray();
-				return first.Length > 0 ? first.Min() : 0;
-			}
-		}
+		public double FirstTimestamp => this.Where(d => d.Count > 0).Select(d => d.FirstTime).DefaultIfEmpty(0).Min();
 
 		/// <summary>Percentage of all samples that the channel cursors have passed.</summary>
 		public double ReadingProgress

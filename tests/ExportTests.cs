@@ -135,6 +135,27 @@ namespace Tests
 				Assert.Equal(".mat", options.TargetType.Extension);
 				Assert.Equal("", options.TargetPath);
 				Assert.Equal(new[] { Path.GetFileName(scope.FileName) }, options.Controls.OfType<ListBox>().First(l => !(l is CheckedListBox)).Items.Cast<string>());
+
+				// OK is pressed from the dialog's own loop: first on an empty path, then on a path.
+				Button ok = options.Controls.OfType<Button>().Single(b => b.Text == "OK");
+				bool pressedOnEmptyPath = false;
+				using (Timer press = new Timer { Interval = 50 })
+				{
+					press.Tick += (s, e) =>
+					{
+						if (pressedOnEmptyPath)
+						{
+							press.Stop();
+							options.TargetPath = Path.GetTempPath();
+						}
+						pressedOnEmptyPath = true;
+						ok.PerformClick();
+					};
+					options.Shown += (s, e) => press.Start();
+					Assert.Equal(DialogResult.OK, options.ShowDialog());
+				}
+				Assert.Equal(Path.GetTempPath(), options.TargetPath);
+				Assert.Equal(new ushort[] { 2 }, options.TargetChanels);
 			}
 		}
 	}

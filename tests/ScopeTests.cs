@@ -36,6 +36,24 @@ namespace Tests
 		}
 
 		[Fact]
+		public void OpenAfterAStartWithoutAFileListsTheChannels()
+		{
+			OscilloscopeSetup.ShowScope = true;
+			using (FormRXD main = new FormRXD())
+			{
+				main.Show();
+				Application.DoEvents();
+				Assert.True(main.OpenFile(Helpers.TwoChannelRxd()));
+				Application.DoEvents();
+				DataGridView grid = main.exportScope.Get<DataGridView>("gridItems");
+				Assert.Equal(new[] { "Speed|km/h|True", "Temp|degC|True" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value + "|" + r.Cells[3].Value + "|" + r.Cells[0].Value));
+				grid.Rows[1].Cells[0].Value = false;
+				Assert.False(main.exportScope.Channels[1].LineSeries.Enabled);
+				Assert.True(main.exportScope.Channels[0].LineSeries.Enabled);
+			}
+		}
+
+		[Fact]
 		public void MissingOrForeignFilesAreReported()
 		{
 			using (FormRXD main = new FormRXD())

@@ -44,7 +44,7 @@ namespace Oscilloscope.Windows
 			FormBorderStyle = FormBorderStyle.FixedDialog;
 			StartPosition = FormStartPosition.CenterParent;
 			OscilloscopeSetup.OnFormInit?.Invoke(this);
-			Button ok = new Button { Text = "OK", Location = new Point(216, 372), DialogResult = DialogResult.OK };
+			Button ok = new Button { Text = "OK", Location = new Point(216, 372) };
 			Button cancel = new Button { Text = "Cancel", Location = new Point(297, 372), DialogResult = DialogResult.Cancel };
 			AcceptButton = ok;
 			CancelButton = cancel;

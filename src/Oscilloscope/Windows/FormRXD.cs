@@ -70,6 +70,12 @@ namespace Oscilloscope.Windows
 				rxd?.Dispose();
 				rxd = opened;
 				exportScope.LoadFile(FileName);
+				// Mono's grid keeps the column bindings of its first bind, made before any channels
+				// were loaded when the window was shown first: bind it anew to the loaded channels.
+				DataGridView grid = (DataGridView)exportScope.Controls.Find("gridItems", true)[0];
+				object channels = grid.DataSource;
+				grid.DataSource = null;
+				grid.DataSource = channels;
 				Text = "RXD viewer - " + Path.GetFileName(FileName);
 				status.Text = FileName;
 				mnuScope.Enabled = true;

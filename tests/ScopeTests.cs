@@ -65,6 +65,11 @@ namespace Tests
 				Assert.False(main.OpenFile(text));
 				Assert.Contains("not an RXD log", main.status.Text);
 				Assert.Null(main.rxd);
+				// A first load whose reading fails answers false and leaves the list disabled.
+				BinRXD closed = new BinRXD(Helpers.TwoChannelRxd(), DateTime.Now);
+				closed.Dispose();
+				Assert.False(main.exportScope.LoadFile(closed).Result);
+				Assert.False(main.exportScope.Enabled);
 			}
 		}
 

@@ -69,7 +69,8 @@ namespace Oscilloscope.Windows
 				BinRXD opened = new BinRXD(FileName, DateTime.Now);
 				rxd?.Dispose();
 				rxd = opened;
-				exportScope.LoadFile(FileName);
+				if (!exportScope.LoadFile(FileName))
+					throw new InvalidDataException("The log's channels cannot be read.");
 				// Mono's grid keeps the column bindings of its first bind, made before any channels
 				// were loaded when the window was shown first: bind it anew to the loaded channels.
 				DataGridView grid = (DataGridView)exportScope.Controls.Find("gridItems", true)[0];

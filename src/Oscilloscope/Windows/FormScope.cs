@@ -304,15 +304,15 @@ namespace Oscilloscope.Windows
 								chnl.LineSeries.Points.AddXY(chnl.data.TempTime - Channels.DataCollection.FirstTimestamp, chnl.data.TempData);
 								chnl.PointSeries.Points.AddXY(chnl.data.TempTime - Channels.DataCollection.FirstTimestamp, chnl.data.TempData);
 								chnl.data.ReadNext();
-								LoadingProgress.Value = (int)Channels.DataCollection.ReadingProgress;
 							}
 							chnl.LineSeries.Points.ResumeUpdates();
 							chnl.PointSeries.Points.ResumeUpdates();
 						}));
 					}
 					// Each channel fills its own series in parallel; the series are added to the
-					// chart only after all tasks finish.
+					// chart, and the progress set on this form's thread, only after all tasks finish.
 					Task.WaitAll(taskList.ToArray());
+					LoadingProgress.Value = (int)Channels.DataCollection.ReadingProgress;
 				}
 				foreach (var chnl in Channels)
 				{
@@ -342,7 +342,7 @@ namespace Oscilloscope.Windows
 				SyncAxisScrollbar(TimeAxis);
 				SyncAxisScrollbar(ValueAxis);
 				// Reapplies the selected channel, or the first one, so it is drawn on top.
-				if (Channels.Count > 0)
+				if (ContainData)
 				{
 					if (gridItems.SelectedRows.Count == 0)
 						SetActiveRow(0);
@@ -356,8 +356,8 @@ namespace Oscilloscope.Windows
 
 		public void UpdateData()
 		{
-			if (rxdMain != null)
-				LoadFile(rxdMain.rxd);
+			if (rxdMain != null && !LoadFile(rxdMain.rxd).Result)
+				rxdMain.status.Text = "The log's channels cannot be read.";
 		}
 
 		public void CreateYAxis(Chart chart, ChartArea area, ChannelData channel, float axisX, float axisWidth, float labelsSize, bool alignLeft)
@@ -443,7 +443,8 @@ namespace Oscilloscope.Windows
 			if (e.RowIndex < 0 || e.ColumnIndex != 1) return;
 			e.Paint(e.ClipBounds, DataGridViewPaintParts.All);
 			// Draws a 3-pixel stripe in the channel colour across the middle of the cell.
-			e.Graphics.FillRectangle(new SolidBrush(Channels[e.RowIndex].SeriesColor), new Rectangle(e.CellBounds.Left, (e.CellBounds.Top + e.CellBounds.Bottom) / 2 - 2, e.CellBounds.Width, 3));
+			using (SolidBrush brush = new SolidBrush(Channels[e.RowIndex].SeriesColor))
+				e.Graphics.FillRectangle(brush, new Rectangle(e.CellBounds.Left, (e.CellBounds.Top + e.CellBounds.Bottom) / 2 - 2, e.CellBounds.Width, 3));
 			e.Handled = true;
 		}
 

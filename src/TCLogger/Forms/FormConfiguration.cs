@@ -112,8 +112,15 @@ namespace TCLogger.Forms
         {
             XmlSerializer deserializer1 = new XmlSerializer(typeof(Settings));
             TextReader reader = new StreamReader(FileName);
-            Settings frFile = (Settings)deserializer1.Deserialize(reader);
-            reader.Close();
+            Settings frFile;
+            try
+            {
+                frFile = (Settings)deserializer1.Deserialize(reader);
+            }
+            finally
+            {
+                reader.Close();
+            }
             cbRateTC03.SelectedIndex = frFile.Rate0003;
             cbRateTC47.SelectedIndex = frFile.Rate0407;
             cbRateTC811.SelectedIndex = frFile.Rate0811;

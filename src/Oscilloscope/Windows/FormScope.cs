@@ -33,7 +33,7 @@ namespace Oscilloscope.Windows
 		internal ChannelCollection Channels;
 		private ChartAxisType ZoomAxis;
 
-		public string[] ExportFilters = { DoubleDataCollection.Filter, MatlabFile.Base.Matlab.Filter, RXD.Base.BinRXD.Filter };
+		public string[] ExportFilters = { DoubleDataCollection.Filter, MatlabFile.Base.Matlab.Filter, BinRXD.Filter };
 
 		BindingSource bs = new BindingSource();
 		public FormScope(FormRXD ParentForm)
@@ -114,12 +114,11 @@ namespace Oscilloscope.Windows
 			double Coeff = (NewViewMax - NewViewMin) * ZoomCoeff;
 			if (ZoomIn)
 			{
-				double currentViewLength = NewViewMin + Coeff;
 				// This only triggers when the span is zero or negative; in that case it falls back
 				// to half the span.
-				if (NewViewMax - Coeff - currentViewLength < 0)
+				if (NewViewMax - Coeff - (NewViewMin + Coeff) < 0)
 				{
-					Coeff = (NewViewMax - NewViewMin - 0) / 2;
+					Coeff = (NewViewMax - NewViewMin) / 2;
 				}
 				NewViewMin += Coeff;
 				NewViewMax -= Coeff;
@@ -294,7 +293,7 @@ namespace Oscilloscope.Windows
 					List<Task> taskList = new List<Task>();
 					foreach (var chnl in Channels)
 					{
-						taskList.Add(Task.Run(async delegate {
+						taskList.Add(Task.Run(delegate {
 							chnl.LineSeries.Points.SuspendUpdates();
 							chnl.PointSeries.Points.SuspendUpdates();
 							while (!chnl.data.TempEof)
@@ -476,7 +475,7 @@ namespace Oscilloscope.Windows
 					case TimeFormatType.DateTime:
 						// Seconds are turned into OLE days by dividing by 86400, e.g. 43200 s adds
 						// 0.5 day to RealTime.
-						e.LocalizedValue = (DateTime.FromOADate(Channels.DataCollection.RealTime.ToOADate() + e.Value / 60.0 / 60.0 / 24.0)).ToString();
+						e.LocalizedValue = DateTime.FromOADate(Channels.DataCollection.RealTime.ToOADate() + e.Value / 60.0 / 60.0 / 24.0).ToString();
 						break;
 				}
 		}

@@ -70,7 +70,7 @@ namespace Oscilloscope.Windows
 		#region Event handling
 		private void busTree_DragDrop(object sender, DragEventArgs e)
 		{
-			TreeNodeAdv destCan = busTree.GetNodeAtPoint(busTree.PointToClient(new System.Drawing.Point(e.X, e.Y)));
+			TreeNodeAdv destCan = busTree.GetNodeAtPoint(busTree.PointToClient(new Point(e.X, e.Y)));
 			while (destCan != null)
 			{
 				if (destCan.Level <= 1)
@@ -167,7 +167,7 @@ namespace Oscilloscope.Windows
 			// Only nodes from the library tree are accepted.
 			if (e.Data.GetDataPresent(typeof(TreeNodeAdv)) && ((TreeNodeAdv)e.Data.GetData(typeof(TreeNodeAdv))).TreeView == sourcelib)
 			{
-				TreeNodeAdv destCan = busTree.GetNodeAtPoint(busTree.PointToClient(new System.Drawing.Point(e.X, e.Y)));
+				TreeNodeAdv destCan = busTree.GetNodeAtPoint(busTree.PointToClient(new Point(e.X, e.Y)));
 				if (destCan != null)
 				{
 					// Climbs to the CAN node and selects it to show which channel will receive the
@@ -207,15 +207,15 @@ namespace Oscilloscope.Windows
 		{
 			// sourcelib.Tag is expected to map library objects to their tree nodes.
 			Dictionary<object, TreeNodeAdv> nodeMap = (Dictionary<object, TreeNodeAdv>)sourcelib.Tag;
-			foreach (ReferenceChannel @base2 in collection)
+			foreach (ReferenceChannel reference in collection)
 			{
-				if (@base2 is ReferenceDbcChannel)
+				if (reference is ReferenceDbcChannel)
 				{
-					ReferenceDbcChannel dbcChannel = @base2 as ReferenceDbcChannel;
-					DBC dBC = collection.ObjLibrary.DBCFiles.FirstOrDefault((DBC d) => d.FileNameSerialized == dbcChannel.FileName);
-					if (dBC != null)
+					ReferenceDbcChannel dbcChannel = reference as ReferenceDbcChannel;
+					DBC dbc = collection.ObjLibrary.DBCFiles.FirstOrDefault((DBC d) => d.FileNameSerialized == dbcChannel.FileName);
+					if (dbc != null)
 					{
-						DbcMessage dbcMessage = dBC.Messages.FirstOrDefault((DbcMessage m) => m.FullID == dbcChannel.MessageID);
+						DbcMessage dbcMessage = dbc.Messages.FirstOrDefault((DbcMessage m) => m.FullID == dbcChannel.MessageID);
 						if (dbcMessage != null)
 						{
 							DbcItem dbcItem = dbcMessage.Items.FirstOrDefault((DbcItem s) => s.Name == dbcChannel.SignalName);
@@ -225,7 +225,7 @@ namespace Oscilloscope.Windows
 								// library are skipped.
 								continue;
 							}
-							CopyChannel(nodeMap[dbcItem], busTree.Root.Nodes[(int)dbcChannel.BusChannelIndex]);
+							CopyChannel(nodeMap[dbcItem], busTree.Root.Nodes[dbcChannel.BusChannelIndex]);
 						}
 					}
 				}
@@ -307,12 +307,12 @@ namespace Oscilloscope.Windows
             }
         }
 
-		private void busTree_AfterSelect(object sender, System.EventArgs e)
+		private void busTree_AfterSelect(object sender, EventArgs e)
 		{
 			UpdatePopup();
 		}
 
-		private void busTree_Enter(object sender, System.EventArgs e)
+		private void busTree_Enter(object sender, EventArgs e)
 		{
 			UpdatePopup();
 		}

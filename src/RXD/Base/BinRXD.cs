@@ -58,10 +58,10 @@ namespace RXD.Base
 
 		/// <summary>
 		/// One DoubleData per logged channel and, with signals, one per DBC signal decoded from the
-		/// CAN frames of its bus; first, when given, keeps only the listed identifiers. A record cut
-		/// short at the end of the file ends the reading.
+		/// CAN frames of its bus; ChannelFilter, when given, keeps only the listed identifiers. A
+		/// record cut short at the end of the file ends the reading.
 		/// </summary>
-		public DoubleDataCollection ToDoubleData(List<ushort> first, ExportDbcCollection signals)
+		public DoubleDataCollection ToDoubleData(List<ushort> ChannelFilter, ExportDbcCollection signals)
 		{
 			DoubleDataCollection result = new DoubleDataCollection { RealTime = StartTime };
 			Dictionary<ushort, DoubleData> logged = new Dictionary<ushort, DoubleData>();
@@ -110,7 +110,7 @@ namespace RXD.Base
 					}
 				}
 			}
-			return first == null ? result : result.Filtered(first);
+			return ChannelFilter == null ? result : result.Filtered(ChannelFilter);
 		}
 
 		/// <summary>Writes the file anew: the start time, the channels and their samples in time order.</summary>

@@ -110,12 +110,12 @@ namespace TCLogger.Forms
         /// </summary>
         public void LoadFromFile(string FileName)
         {
-            XmlSerializer deserializer1 = new XmlSerializer(typeof(Settings));
+            XmlSerializer deserializer = new XmlSerializer(typeof(Settings));
             TextReader reader = new StreamReader(FileName);
             Settings frFile;
             try
             {
-                frFile = (Settings)deserializer1.Deserialize(reader);
+                frFile = (Settings)deserializer.Deserialize(reader);
             }
             finally
             {
@@ -158,9 +158,9 @@ namespace TCLogger.Forms
             {
                 toFile.ChannelNames.Add(TCChannels[i].TCName);
             }
-            XmlSerializer serializer1 = new XmlSerializer(typeof(Settings));
+            XmlSerializer serializer = new XmlSerializer(typeof(Settings));
             TextWriter writer = new StreamWriter(FileName);
-            serializer1.Serialize(writer, toFile);
+            serializer.Serialize(writer, toFile);
             writer.Close();
         }
 

@@ -54,6 +54,30 @@ namespace Tests
 		}
 
 		[Fact]
+		public void OpenOfFewerChannelsAfterALaterRowWasChosen()
+		{
+			OscilloscopeSetup.ShowScope = true;
+			DoubleDataCollection data = new DoubleDataCollection { RealTime = Helpers.Start };
+			DoubleData volt = new DoubleData(1, "Volt", "V");
+			for (int i = 0; i <= 10; i++)
+				volt.Add(i, i / 2.0);
+			data.Add(volt);
+			string single = Helpers.TempFile(".rxd");
+			using (BinRXD rxd = new BinRXD(single, Helpers.Start))
+				rxd.Write(data);
+			using (FormRXD main = new FormRXD(Helpers.TwoChannelRxd()))
+			{
+				main.Show();
+				Application.DoEvents();
+				DataGridView grid = main.exportScope.Get<DataGridView>("gridItems");
+				grid.CurrentCell = grid.Rows[1].Cells[2];
+				Assert.True(main.OpenFile(single));
+				Application.DoEvents();
+				Assert.Equal(new[] { "Volt" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value));
+			}
+		}
+
+		[Fact]
 		public void MissingOrForeignFilesAreReported()
 		{
 			using (FormRXD main = new FormRXD())

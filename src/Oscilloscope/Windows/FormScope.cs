@@ -286,6 +286,8 @@ namespace Oscilloscope.Windows
 				Channels.DataCollection.InitReading();
 
 				chart.Series.Clear();
+				// The grid follows the binding's row, which the new list may not hold.
+				bs.Position = 0;
 				bs.DataSource = Channels;
 
 				if (ShowScope)

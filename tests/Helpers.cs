@@ -37,6 +37,12 @@ namespace Tests
 			}
 			data.Add(speed);
 			data.Add(temp);
+			return WriteRxd(data);
+		}
+
+		/// <summary>Writes the channels to a new .rxd file that starts at Start.</summary>
+		public static string WriteRxd(DoubleDataCollection data)
+		{
 			string file = TempFile(".rxd");
 			using (BinRXD rxd = new BinRXD(file, Start))
 				rxd.Write(data);

@@ -62,9 +62,7 @@ namespace Tests
 			for (int i = 0; i <= 10; i++)
 				volt.Add(i, i / 2.0);
 			data.Add(volt);
-			string single = Helpers.TempFile(".rxd");
-			using (BinRXD rxd = new BinRXD(single, Helpers.Start))
-				rxd.Write(data);
+			string single = Helpers.WriteRxd(data);
 			using (FormRXD main = new FormRXD(Helpers.TwoChannelRxd()))
 			{
 				main.Show();
